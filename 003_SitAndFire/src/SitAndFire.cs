@@ -4,6 +4,8 @@ namespace SitAndFire
 {
     public partial class SitAndFire : BaseRobot
     {
+        private int bulletCounter;
+
         public void Initialize()
         {
             bulletCounter = 0;
