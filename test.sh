@@ -1,5 +1,5 @@
 # End-to-end: SitAndFire must beat MyRobot at full health.
-dotnet build 002_MyRobot && dotnet build 003_SitAndFire || exit 1
+dotnet build MyRobot && dotnet build SitAndFire || exit 1
 line=$(xvfb-run -a timeout 120 mono bin/net48/BattleEngine2D.exe bin/net48/MyRobot.dll bin/net48/SitAndFire.dll)
 echo "$line"
 case "$line" in
